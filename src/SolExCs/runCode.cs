@@ -328,7 +328,7 @@ namespace SolExCs
         {
             // SiO2 parameterisation: the intercept 10.9 is from Witham et al. (2012, Fig. 2 caption); the slope 0.22 is
             // derived here from the form's SiO2 bound (below 53 wt%), where PI + 0.762 reaches zero. (Dixon 1997 Eq. 8
-            // set equal to Eq. 7 gives 10.19 - 0.214 SiO2 instead, which is negative for PI + 0.762 above 51.2 wt% SiO2.)
+            // set equal to Eq. 7 gives 10.19 - 0.214 SiO2, whose PI + 0.762 turns negative above 51.2 wt% SiO2.)
             double pi = this.pisol ? this.PI : 10.9 - (0.22 * this.SiO2);
             this.x0 = 7.94e-7 * (pi + 0.762);
             string param = !this.pisol ? "SiO2 parameterisation (SiO2 = " + this.SiO2.ToString("0.00") + " wt%)" : this.PISwitch ? "PI typed directly" : "PI parameterisation";
