@@ -156,6 +156,11 @@ namespace SolExCs
         private double phiH2O, phiCO2;
 
         /// <summary>
+        ///   Pressure terms of the H2O and CO2 solubility, exp(-V (P - 1) / (R T)) with V = 12 and 23 cm3/mol (Dixon et al. 1995)
+        /// </summary>
+        private double volH2O, volCO2;
+
+        /// <summary>
         ///   Gas per unit molar mass of S and Cl species (a, b) and the divisor of the gas molar mass, for the current gas fraction
         /// </summary>
         private double a, b, den;
@@ -186,7 +191,7 @@ namespace SolExCs
             double[] bulk = { this.H2O / 100, this.CO2 / 1e6, this.S / 1e6, this.Cl / 1e6 };
             double[] melt = new double[4];
             double[] y = new double[4];
-            double gas = this.Equilibrate(psat, bulk, melt, y);
+            double gas = this.lambda ? 0 : this.Equilibrate(psat, bulk, melt, y);
             double pNow = psat;
             double lost = 0;
             double remaining = 1;
@@ -378,8 +383,8 @@ namespace SolExCs
             {
                 double pMid = i == 0 ? pHi : (pLo + pHi) / 2;
                 this.SetPressure(pMid);
-                double yW = xH2Om / (3.28e-5 * Math.Exp(-12 * (pMid - 1) / (R * this.T))) / (this.phiH2O * pMid);
-                double yC = xCO3 / (this.x0 * Math.Exp(-23 * (pMid - 1) / (R * this.T))) / (this.phiCO2 * pMid);
+                double yW = xH2Om / (3.28e-5 * this.volH2O) / (this.phiH2O * pMid);
+                double yC = xCO3 / (this.x0 * this.volCO2) / (this.phiCO2 * pMid);
                 double mg = ((MH2O * yW) + (MCO2 * yC)) / (1 - (MSO2 * aS) - (MHCl * bCl));
                 bool over = yW + yC + ((aS + bCl) * mg) > 1;
                 if (i == 0 && over)
@@ -402,7 +407,7 @@ namespace SolExCs
         }
 
         /// <summary>
-        /// Sets the pressure and the fugacity coefficients of pure H2O (647.1 K, 220.6 bars) and CO2 (304.1 K, 73.8 bars)
+        /// Sets the pressure, its solubility terms and the fugacity coefficients of pure H2O (647.1 K, 220.6 bars) and CO2 (304.1 K, 73.8 bars)
         /// </summary>
         /// <param name="pressure">Pressure, bars</param>
         private void SetPressure(double pressure)
@@ -410,6 +415,8 @@ namespace SolExCs
             this.p = pressure;
             this.phiH2O = Phi(647.1, 220.6, this.T, pressure);
             this.phiCO2 = Phi(304.1, 73.8, this.T, pressure);
+            this.volH2O = Math.Exp(-12 * (pressure - 1) / (R * this.T));
+            this.volCO2 = Math.Exp(-23 * (pressure - 1) / (R * this.T));
         }
 
         /// <summary>
@@ -420,9 +427,9 @@ namespace SolExCs
         /// <param name="melt">Gets the weight fractions of H2O and CO2 in the melt (first two entries)</param>
         private void Dissolve(double yH2O, double yCO2, double[] melt)
         {
-            double xH2Om = 3.28e-5 * this.phiH2O * yH2O * this.p * Math.Exp(-12 * (this.p - 1) / (R * this.T));
+            double xH2Om = 3.28e-5 * this.phiH2O * yH2O * this.p * this.volH2O;
             double xB = xH2Om + (Hydroxyl(xH2Om) / 2);
-            double xCO3 = this.x0 * this.phiCO2 * yCO2 * this.p * Math.Exp(-23 * (this.p - 1) / (R * this.T));
+            double xCO3 = this.x0 * this.phiCO2 * yCO2 * this.p * this.volCO2;
             double mass = (MH2O * xB) + (MCO2 * xCO3) + (MBasalt * (1 - xB - xCO3));
             melt[0] = MH2O * xB / mass;
             melt[1] = MCO2 * xCO3 / mass;
