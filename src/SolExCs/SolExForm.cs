@@ -1,6 +1,7 @@
 namespace SolExCs
 {
     using System;
+    using System.Globalization;
     using System.Windows.Forms;
 
     /// <summary>
@@ -380,7 +381,7 @@ namespace SolExCs
 
             try
             {
-                this.P = Convert.ToDouble(this.PBox.Text);
+                this.P = Convert.ToDouble(this.PBox.Text, CultureInfo.InvariantCulture);
             }
             catch (Exception)
             {
@@ -399,7 +400,7 @@ namespace SolExCs
             // read data from input fields
             try
             {
-                this.CO2 = Convert.ToDouble(this.CO2Box.Text);
+                this.CO2 = Convert.ToDouble(this.CO2Box.Text, CultureInfo.InvariantCulture);
             }
             catch (Exception)
             {
@@ -408,7 +409,7 @@ namespace SolExCs
 
             try
             {
-                this.H2O = Convert.ToDouble(this.H2OBox.Text);
+                this.H2O = Convert.ToDouble(this.H2OBox.Text, CultureInfo.InvariantCulture);
             }
             catch (Exception)
             {
@@ -417,7 +418,7 @@ namespace SolExCs
 
             try
             {
-                this.S = Convert.ToDouble(this.SBox.Text);
+                this.S = Convert.ToDouble(this.SBox.Text, CultureInfo.InvariantCulture);
             }
             catch (Exception)
             {
@@ -426,7 +427,7 @@ namespace SolExCs
 
             try
             {
-                this.Cl = Convert.ToDouble(this.ClBox.Text);
+                this.Cl = Convert.ToDouble(this.ClBox.Text, CultureInfo.InvariantCulture);
             }
             catch (Exception)
             {
@@ -435,7 +436,7 @@ namespace SolExCs
 
             try
             {
-                this.T = Convert.ToDouble(this.TBox.Text);
+                this.T = Convert.ToDouble(this.TBox.Text, CultureInfo.InvariantCulture);
             }
             catch (Exception)
             {
@@ -444,7 +445,7 @@ namespace SolExCs
 
             try
             {
-                this.Siwt = Convert.ToDouble(this.SiBox.Text);
+                this.Siwt = Convert.ToDouble(this.SiBox.Text, CultureInfo.InvariantCulture);
             }
             catch (Exception)
             {
@@ -453,7 +454,7 @@ namespace SolExCs
 
             try
             {
-                this.Alwt = Convert.ToDouble(this.AlBox.Text);
+                this.Alwt = Convert.ToDouble(this.AlBox.Text, CultureInfo.InvariantCulture);
             }
             catch (Exception)
             {
@@ -462,7 +463,7 @@ namespace SolExCs
 
             try
             {
-                this.Cawt = Convert.ToDouble(this.CaBox.Text);
+                this.Cawt = Convert.ToDouble(this.CaBox.Text, CultureInfo.InvariantCulture);
             }
             catch (Exception)
             {
@@ -471,7 +472,7 @@ namespace SolExCs
 
             try
             {
-                this.Fe2wt = Convert.ToDouble(this.FeBox.Text);
+                this.Fe2wt = Convert.ToDouble(this.FeBox.Text, CultureInfo.InvariantCulture);
             }
             catch (Exception)
             {
@@ -480,7 +481,7 @@ namespace SolExCs
 
             try
             {
-                this.Mgwt = Convert.ToDouble(this.MgBox.Text);
+                this.Mgwt = Convert.ToDouble(this.MgBox.Text, CultureInfo.InvariantCulture);
             }
             catch (Exception)
             {
@@ -489,7 +490,7 @@ namespace SolExCs
 
             try
             {
-                this.Nawt = Convert.ToDouble(this.NaBox.Text);
+                this.Nawt = Convert.ToDouble(this.NaBox.Text, CultureInfo.InvariantCulture);
             }
             catch (Exception)
             {
@@ -498,7 +499,7 @@ namespace SolExCs
 
             try
             {
-                this.Kwt = Convert.ToDouble(this.KBox.Text);
+                this.Kwt = Convert.ToDouble(this.KBox.Text, CultureInfo.InvariantCulture);
             }
             catch (Exception)
             {
@@ -507,7 +508,7 @@ namespace SolExCs
 
             try
             {
-                this.NNO = Convert.ToDouble(this.nnoBox.Text);
+                this.NNO = Convert.ToDouble(this.nnoBox.Text, CultureInfo.InvariantCulture);
             }
             catch (Exception)
             {
@@ -517,7 +518,11 @@ namespace SolExCs
             if (this.NNO < 0.5)
             {
                 this.NNO = 0.5;
-                this.nnoBox.Text = "0.5";
+                // a box that is being typed in keeps its partial entry; the bound is written back once focus has left it
+                if (!this.nnoBox.Focused)
+                {
+                    this.nnoBox.Text = "0.5";
+                }
             }
 
             if (this.Siwt >= 53)
@@ -529,7 +534,10 @@ namespace SolExCs
             if (this.P < 6)
             {
                 this.P = 6;
-                this.PBox.Text = "6";
+                if (!this.PBox.Focused)
+                {
+                    this.PBox.Text = "6";
+                }
             }
 
             // perform chemical standardisation
@@ -557,7 +565,7 @@ namespace SolExCs
             {
                 try
                 {
-                    this.PI = Convert.ToDouble(this.PIBox.Text);
+                    this.PI = Convert.ToDouble(this.PIBox.Text, CultureInfo.InvariantCulture);
                 }
                 catch (Exception)
                 {
@@ -567,7 +575,7 @@ namespace SolExCs
             else
             {
                 this.PI = (-6.5 * (this.Simol + this.Almol)) + (20.17 * (this.Camol + (0.8 * this.Kmol) + (0.7 * this.Namol) + (0.4 * this.Mgmol) + (0.4 * this.Fe2mol)));
-                this.PIBox.Text = this.PI.ToString("0.0000");
+                this.PIBox.Text = this.PI.ToString("0.0000", CultureInfo.InvariantCulture);
             }
 
             this.SiO2 = this.Siwt;

@@ -3,8 +3,10 @@
 namespace SolExCs.Tests
 {
     using System;
+    using System.Globalization;
     using System.Linq;
     using System.Reflection;
+    using System.Threading;
     using System.Windows.Forms;
     using Xunit;
 
@@ -123,7 +125,7 @@ namespace SolExCs.Tests
                 double si = 52.12 / 60, al = 16.38 / 102 * 2, fe = 5.82 / 72, ca = 10.72 / 56, k = 1.89 / 94 * 2, na = 2.47 / 62 * 2, mg = 9.0 / 40;
                 double sum = si + al + fe + ca + k + na + mg;
                 double pi = ((-6.5 * (si + al)) + (20.17 * (ca + (0.8 * k) + (0.7 * na) + (0.4 * mg) + (0.4 * fe)))) / sum;
-                Assert.Equal(pi.ToString("0.0000"), w.Get<TextBox>("PIBox").Text);
+                Assert.Equal(pi.ToString("0.0000", CultureInfo.InvariantCulture), w.Get<TextBox>("PIBox").Text);
 
                 w.Get<CheckBox>("PISwitch").Checked = true;
                 Assert.True(w.Get<TextBox>("PIBox").Enabled);
@@ -138,6 +140,12 @@ namespace SolExCs.Tests
                 Assert.Equal("0.5", w.Get<TextBox>("nnoBox").Text);
                 Assert.Equal("6", w.Get<TextBox>("PBox").Text);
                 Assert.Equal("52.99", w.Get<TextBox>("SiBox").Text);
+
+                w.Get<TextBox>("PBox").Focus();
+                Assert.Equal("5", w.Type("PBox", "5").Get<TextBox>("PBox").Text);
+                w.Get<TextBox>("nnoBox").Focus();
+                Assert.Equal("0", w.Type("nnoBox", "0").Get<TextBox>("nnoBox").Text);
+                Assert.Equal("6", w.Get<TextBox>("PBox").Text);
             }
         }
 
@@ -176,6 +184,37 @@ namespace SolExCs.Tests
                 Assert.True(rows[20][1] < 3.67 && rows[20][2] < 4890 && rows[20][3] < 3560 && rows[20][9] > 0);
                 Assert.Equal(1.0, rows[10][5] + rows[10][6] + rows[10][7] + rows[10][8], 3);
             }
+        }
+
+        /// <summary>
+        /// Under a culture with a decimal comma the dot inputs and the PI box read as under the invariant culture
+        /// </summary>
+        [Fact]
+        public void CommaDecimalCultureReadsDotInputs()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            string[] names = { string.Empty, "de-DE" };
+            double[] saturation = new double[3];
+            try
+            {
+                for (int i = 0; i < names.Length; i++)
+                {
+                    Thread.CurrentThread.CurrentCulture = new CultureInfo(names[i]);
+                    using (Window w = new Window())
+                    {
+                        saturation[i] = w.Click("runButton")[0][0];
+                        w.Get<CheckBox>("PISwitch").Checked = true;
+                        saturation[2] = w.Click("runButton")[0][0];
+                    }
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+
+            Assert.Equal(saturation[0], saturation[1]);
+            Assert.InRange(saturation[2], saturation[0] - 1, saturation[0] + 1);
         }
 
         /// <summary>
