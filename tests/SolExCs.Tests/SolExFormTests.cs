@@ -193,28 +193,27 @@ namespace SolExCs.Tests
         public void CommaDecimalCultureReadsDotInputs()
         {
             CultureInfo culture = Thread.CurrentThread.CurrentCulture;
-            string[] names = { string.Empty, "de-DE" };
-            double[] saturation = new double[3];
             try
             {
-                for (int i = 0; i < names.Length; i++)
+                double invariant;
+                Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+                using (Window w = new Window())
                 {
-                    Thread.CurrentThread.CurrentCulture = new CultureInfo(names[i]);
-                    using (Window w = new Window())
-                    {
-                        saturation[i] = w.Click("runButton")[0][0];
-                        w.Get<CheckBox>("PISwitch").Checked = true;
-                        saturation[2] = w.Click("runButton")[0][0];
-                    }
+                    invariant = w.Click("runButton")[0][0];
+                }
+
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                using (Window w = new Window())
+                {
+                    Assert.Equal(invariant, w.Click("runButton")[0][0]);
+                    w.Get<CheckBox>("PISwitch").Checked = true;
+                    Assert.InRange(w.Click("runButton")[0][0], invariant - 1, invariant + 1);
                 }
             }
             finally
             {
                 Thread.CurrentThread.CurrentCulture = culture;
             }
-
-            Assert.Equal(saturation[0], saturation[1]);
-            Assert.InRange(saturation[2], saturation[0] - 1, saturation[0] + 1);
         }
 
         /// <summary>
