@@ -111,7 +111,7 @@ namespace SolExCs
         private double Kwt;
 
         /// <summary>
-        ///   Si02 wt% from SiBox
+        ///   SiO2 wt% from SiBox
         /// </summary>
         private double SiO2;
 
@@ -331,10 +331,9 @@ namespace SolExCs
         /// </summary>
         private void updateData()
         {
-            int temp;
             double norm;
 
-            // upate switches
+            // update switches
             if (!this.PISwitch.Checked)
             {
                 this.usepi = false;
@@ -346,8 +345,7 @@ namespace SolExCs
 
             try
             {
-                temp = this.paramBox.SelectedIndex;
-                if (temp == 1)
+                if (this.paramBox.SelectedIndex == 1)
                 {
                     this.pisol = false;
                 }
