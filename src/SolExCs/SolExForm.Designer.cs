@@ -24,7 +24,7 @@ namespace SolExCs
         private System.Windows.Forms.Label PUnitLabel;
         private System.Windows.Forms.TextBox PBox;
         private System.Windows.Forms.Label paramLabel;
-        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Panel meltPanel;
         private System.Windows.Forms.TextBox SiBox;
         private System.Windows.Forms.Label meltLabel;
         private System.Windows.Forms.Label SiLabel;
@@ -100,7 +100,7 @@ namespace SolExCs
             this.CO2Label = new System.Windows.Forms.Label();
             this.CO2Box = new System.Windows.Forms.TextBox();
             this.resetButton = new System.Windows.Forms.Button();
-            this.panel1 = new System.Windows.Forms.Panel();
+            this.meltPanel = new System.Windows.Forms.Panel();
             this.nnoLabel = new System.Windows.Forms.Label();
             this.nnoBox = new System.Windows.Forms.TextBox();
             this.isobarButton = new System.Windows.Forms.Button();
@@ -124,7 +124,7 @@ namespace SolExCs
             this.meltLabel = new System.Windows.Forms.Label();
             this.OPWindow = new System.Windows.Forms.RichTextBox();
             this.volatilePanel.SuspendLayout();
-            this.panel1.SuspendLayout();
+            this.meltPanel.SuspendLayout();
             this.SuspendLayout();
 
             // runButton
@@ -345,34 +345,34 @@ namespace SolExCs
             this.resetButton.UseVisualStyleBackColor = true;
             this.resetButton.Click += new System.EventHandler(this.ResetButtonClick);
 
-            // panel1
-            this.panel1.Controls.Add(this.nnoLabel);
-            this.panel1.Controls.Add(this.nnoBox);
-            this.panel1.Controls.Add(this.isobarButton);
-            this.panel1.Controls.Add(this.resetButton);
-            this.panel1.Controls.Add(this.runButton);
-            this.panel1.Controls.Add(this.PISwitch);
-            this.panel1.Controls.Add(this.PILabel);
-            this.panel1.Controls.Add(this.PIBox);
-            this.panel1.Controls.Add(this.KLabel);
-            this.panel1.Controls.Add(this.KBox);
-            this.panel1.Controls.Add(this.NaLabel);
-            this.panel1.Controls.Add(this.NaBox);
-            this.panel1.Controls.Add(this.MgLabel);
-            this.panel1.Controls.Add(this.MgBox);
-            this.panel1.Controls.Add(this.FeLabel);
-            this.panel1.Controls.Add(this.FeBox);
-            this.panel1.Controls.Add(this.CaLabel);
-            this.panel1.Controls.Add(this.CaBox);
-            this.panel1.Controls.Add(this.AlLabel);
-            this.panel1.Controls.Add(this.AlBox);
-            this.panel1.Controls.Add(this.SiLabel);
-            this.panel1.Controls.Add(this.SiBox);
-            this.panel1.Controls.Add(this.meltLabel);
-            this.panel1.Location = new System.Drawing.Point(12, 140);
-            this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(554, 120);
-            this.panel1.TabIndex = 6;
+            // meltPanel
+            this.meltPanel.Controls.Add(this.nnoLabel);
+            this.meltPanel.Controls.Add(this.nnoBox);
+            this.meltPanel.Controls.Add(this.isobarButton);
+            this.meltPanel.Controls.Add(this.resetButton);
+            this.meltPanel.Controls.Add(this.runButton);
+            this.meltPanel.Controls.Add(this.PISwitch);
+            this.meltPanel.Controls.Add(this.PILabel);
+            this.meltPanel.Controls.Add(this.PIBox);
+            this.meltPanel.Controls.Add(this.KLabel);
+            this.meltPanel.Controls.Add(this.KBox);
+            this.meltPanel.Controls.Add(this.NaLabel);
+            this.meltPanel.Controls.Add(this.NaBox);
+            this.meltPanel.Controls.Add(this.MgLabel);
+            this.meltPanel.Controls.Add(this.MgBox);
+            this.meltPanel.Controls.Add(this.FeLabel);
+            this.meltPanel.Controls.Add(this.FeBox);
+            this.meltPanel.Controls.Add(this.CaLabel);
+            this.meltPanel.Controls.Add(this.CaBox);
+            this.meltPanel.Controls.Add(this.AlLabel);
+            this.meltPanel.Controls.Add(this.AlBox);
+            this.meltPanel.Controls.Add(this.SiLabel);
+            this.meltPanel.Controls.Add(this.SiBox);
+            this.meltPanel.Controls.Add(this.meltLabel);
+            this.meltPanel.Location = new System.Drawing.Point(12, 140);
+            this.meltPanel.Name = "meltPanel";
+            this.meltPanel.Size = new System.Drawing.Size(554, 120);
+            this.meltPanel.TabIndex = 6;
 
             // nnoLabel
             this.nnoLabel.Anchor = System.Windows.Forms.AnchorStyles.None;
@@ -559,7 +559,7 @@ namespace SolExCs
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(578, 374);
             this.Controls.Add(this.OPWindow);
-            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.meltPanel);
             this.Controls.Add(this.volatilePanel);
             this.Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
             this.Name = "SolExForm";
@@ -567,8 +567,8 @@ namespace SolExCs
             this.Load += new System.EventHandler(this.Form_Load);
             this.volatilePanel.ResumeLayout(false);
             this.volatilePanel.PerformLayout();
-            this.panel1.ResumeLayout(false);
-            this.panel1.PerformLayout();
+            this.meltPanel.ResumeLayout(false);
+            this.meltPanel.PerformLayout();
             this.ResumeLayout(false);
         }
     }
