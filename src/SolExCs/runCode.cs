@@ -161,9 +161,9 @@ namespace SolExCs
         private double volH2O, volCO2;
 
         /// <summary>
-        ///   Gas per unit molar mass of S and Cl species (a, b) and the divisor of the gas molar mass, for the current gas fraction
+        ///   Moles of SO2 and HCl per gram of gas, and the divisor of the gas molar mass, for the current gas fraction
         /// </summary>
-        private double a, b, den;
+        private double so2PerGram, hclPerGram, massDivisor;
 
         /// <summary>
         /// Computes the degassing path of the melt from its saturation pressure down to the pressure of interest (or 6 bars)
@@ -375,8 +375,8 @@ namespace SolExCs
             }
 
             double xH2Om = (lo + hi) / 2;
-            double aS = DS * this.S / 1e6 / MS;
-            double bCl = DCl * this.Cl / 1e6 / MCl;
+            double so2PerGram = DS * this.S / 1e6 / MS;
+            double hclPerGram = DCl * this.Cl / 1e6 / MCl;
             double pLo = 1;
             double pHi = PMax;
             for (int i = 0; i < 100; i++)
@@ -385,8 +385,8 @@ namespace SolExCs
                 this.SetPressure(pMid);
                 double yW = xH2Om / (3.28e-5 * this.volH2O) / (this.phiH2O * pMid);
                 double yC = xCO3 / (this.x0 * this.volCO2) / (this.phiCO2 * pMid);
-                double mg = ((MH2O * yW) + (MCO2 * yC)) / (1 - (MSO2 * aS) - (MHCl * bCl));
-                bool over = yW + yC + ((aS + bCl) * mg) > 1;
+                double gasMolarMass = ((MH2O * yW) + (MCO2 * yC)) / (1 - (MSO2 * so2PerGram) - (MHCl * hclPerGram));
+                bool over = yW + yC + ((so2PerGram + hclPerGram) * gasMolarMass) > 1;
                 if (i == 0 && over)
                 {
                     text.Append("No saturation pressure below " + PMax.ToString("0") + " bars\n");
@@ -447,14 +447,14 @@ namespace SolExCs
         /// <returns>The CO2 in melt and gas less the system's</returns>
         private double Balance(double yH2O, double gas, double[] bulk, double[] melt, double[] y, out double water)
         {
-            double mg = (MCO2 - ((MCO2 - MH2O) * yH2O)) / this.den;
+            double gasMolarMass = (MCO2 - ((MCO2 - MH2O) * yH2O)) / this.massDivisor;
             y[0] = yH2O;
-            y[2] = this.a * mg;
-            y[3] = this.b * mg;
+            y[2] = this.so2PerGram * gasMolarMass;
+            y[3] = this.hclPerGram * gasMolarMass;
             y[1] = Math.Max(1 - yH2O - y[2] - y[3], 0);
             this.Dissolve(y[0], y[1], melt);
-            water = ((1 - gas) * melt[0]) + (gas * y[0] * MH2O / mg) - bulk[0];
-            return ((1 - gas) * melt[1]) + (gas * y[1] * MCO2 / mg) - bulk[1];
+            water = ((1 - gas) * melt[0]) + (gas * y[0] * MH2O / gasMolarMass) - bulk[0];
+            return ((1 - gas) * melt[1]) + (gas * y[1] * MCO2 / gasMolarMass) - bulk[1];
         }
 
         /// <summary>
@@ -470,10 +470,10 @@ namespace SolExCs
             // S and Cl: weight in gas = D x weight in melt (S carried as SO2, Cl as HCl; oxidised melts only, Jugo et al. 2010)
             melt[2] = bulk[2] / (1 - gas + (gas * DS));
             melt[3] = bulk[3] / (1 - gas + (gas * DCl));
-            this.a = DS * melt[2] / MS;
-            this.b = DCl * melt[3] / MCl;
-            this.den = 1 + (this.a * (MCO2 - MSO2)) + (this.b * (MCO2 - MHCl));
-            double k = (this.a + this.b) / this.den;
+            this.so2PerGram = DS * melt[2] / MS;
+            this.hclPerGram = DCl * melt[3] / MCl;
+            this.massDivisor = 1 + (this.so2PerGram * (MCO2 - MSO2)) + (this.hclPerGram * (MCO2 - MHCl));
+            double k = (this.so2PerGram + this.hclPerGram) / this.massDivisor;
             double yMax = Math.Max((1 - (k * MCO2)) / (1 - (k * (MCO2 - MH2O))), 0);
             double water;
             if (this.Balance(0, gas, bulk, melt, y, out water) < 0)
